@@ -50,7 +50,7 @@ public class Laser : NetworkBehaviour
 
 				if (ImpactEffect != null)
 				{
-					var impact = (GameObject) Instantiate(ImpactEffect, laserEndPosition, transform.rotation);
+					var impact = Instantiate(ImpactEffect, laserEndPosition, transform.rotation);
 					NetworkServer.Spawn(impact);
 				}
 			}
