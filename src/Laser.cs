@@ -60,9 +60,9 @@ public class Laser : NetworkBehaviour
 		_laserLine.SetPosition(1, laserEndPosition);
 	}
 
-	public void SetOwner(Transform transform1, Vector3 position)
+	public void SetOwner(Transform owner, Vector3 position)
 	{
-		Owner = transform1;
-		SpawnOffset = transform1.InverseTransformPoint(position);
+		Owner = owner;
+		SpawnOffset = owner.InverseTransformPoint(position);
 	}
 }
